@@ -10,7 +10,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
-using UltraID3Lib;
+using HundredMilesSoftware.UltraID3Lib;
 
 namespace autoSort
 {
