@@ -1324,7 +1324,7 @@ namespace autoSort
             foreach (string s in folders)
             {
                 string Reverse = StringHelper.ReverseString(s);
-                string[] H4 = (Reverse.Split('\\'));
+                string[] H4 = (Reverse.Split('\\', '/'));
                 string sampleRelease = StringHelper.ReverseString(H4[0]);
 
                 if (sampleRelease.Length > 11)
@@ -1439,7 +1439,7 @@ namespace autoSort
 
 
                 string Reverse = StringHelper.ReverseString(folderPath);
-                string[] H4 = (Reverse.Split('\\'));
+                string[] H4 = (Reverse.Split('\\', '/'));
                 string releaseName = StringHelper.ReverseString(H4[0]);
 
                 ContainonlyLetters = Regex.IsMatch(releaseName, digitsOnly);
@@ -1535,7 +1535,7 @@ namespace autoSort
                     today = creation.ToShortDateString();
 
                     string Reverse = StringHelper.ReverseString(s);
-                    string[] H4 = (Reverse.Split('\\'));
+                    string[] H4 = (Reverse.Split('\\', '/'));
                     string releaseName = StringHelper.ReverseString(H4[0]);
 
                     string stringCheck2 = @"[\s\\\~" + "!@#$%^*+{}:|\"?`;'´&,/[\\]]+";
@@ -1900,7 +1900,7 @@ namespace autoSort
         public static string getRelease(string s)
         {
             String Reverse = ReverseString(s);
-            string[] H4 = (Reverse.Split('\\'));
+            string[] H4 = (Reverse.Split('\\', '/'));
             string releaseName = ReverseString(H4[0]);
 
             return releaseName;

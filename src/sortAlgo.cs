@@ -65,12 +65,12 @@ namespace autoSort {
                             // 14/03/2012 becomes three nested folders.
                             DateTime pdate = System.IO.Directory.GetCreationTime(folder);
                             string date = pdate.ToShortDateString();
-                            // Reversing, splitting on backslash and reversing the first piece
-                            // gives the last path segment: D:\mp3\ABBA-Gold-2004 reverses to
+                            // Reversing, splitting on backslash or slash and reversing the first
+                            // piece gives the last path segment: D:\mp3\ABBA-Gold-2004 reverses to
                             // 4002-dloG-ABBA\3pm\:D, whose first piece reverses back to
                             // ABBA-Gold-2004.
                             string revpath2 = StringHelper.ReverseString(folder);
-                            string revFullValue = revpath2.Split(new char[] { '\\' })[0];
+                            string revFullValue = revpath2.Split(new char[] { '\\', '/' })[0];
                             string releaseName = StringHelper.ReverseString(revFullValue);
                             string newPath = path2new + "\\" + date + "\\ALPABETICAL\\" + searchP;
                             string path22 = newPath + '\\' + releaseName;
@@ -105,7 +105,7 @@ namespace autoSort {
                 string[] allfolders = System.IO.Directory.GetDirectories(pathToMp3source, searchPC, System.IO.SearchOption.AllDirectories);
                 foreach (string folder in allfolders) {
                     string revpath2 = StringHelper.ReverseString(folder);
-                    string revFullValue = revpath2.Split(new char[] { '\\' })[0];
+                    string revFullValue = revpath2.Split(new char[] { '\\', '/' })[0];
                     string releaseName = StringHelper.ReverseString(revFullValue);
                     string newPath = path2new + "\\ALPABETICAL\\" + searchP;
                     string path22 = newPath + '\\' + releaseName;
@@ -136,7 +136,7 @@ namespace autoSort {
                     DateTime pdate = System.IO.Directory.GetCreationTime(folder);
                     string date = pdate.ToShortDateString();
                     string revpath2 = StringHelper.ReverseString(folder);
-                    string revFullValue = revpath2.Split(new char[] { '\\' })[0];
+                    string revFullValue = revpath2.Split(new char[] { '\\', '/' })[0];
                     string releaseName = StringHelper.ReverseString(revFullValue);
                     // The year folder sits under the creation date, formatted by the culture as in
                     // sortalpa.
@@ -164,7 +164,7 @@ namespace autoSort {
                 string[] allfolders = System.IO.Directory.GetDirectories(pathToMp3source, searchP, System.IO.SearchOption.AllDirectories);
                 foreach (string folder in allfolders) {
                     string revpath2 = StringHelper.ReverseString(folder);
-                    string revFullValue = revpath2.Split(new char[] { '\\' })[0];
+                    string revFullValue = revpath2.Split(new char[] { '\\', '/' })[0];
                     string releaseName = StringHelper.ReverseString(revFullValue);
                     string newPath = path2new + "\\YEAR\\" + i;
                     string path22 = newPath + '\\' + releaseName;
@@ -492,7 +492,7 @@ namespace autoSort {
                     DateTime pdate = System.IO.Directory.GetCreationTime(folder);
                     string date = pdate.ToShortDateString();
                     string revpath2 = StringHelper.ReverseString(folder);
-                    string revFullValue = revpath2.Split(new char[] { '\\' })[0];
+                    string revFullValue = revpath2.Split(new char[] { '\\', '/' })[0];
                     string releaseName = StringHelper.ReverseString(revFullValue);
                     string newPath = path2new + "\\" + date + "\\FOREIGN\\" + fMnd;
                     string path22 = newPath + '\\' + releaseName;
@@ -523,7 +523,7 @@ namespace autoSort {
                 foreach (string folder in allfolders) {
                     string fMnd = Regex.Replace(searchP, @"[-()_ ]", string.Empty);
                     string revpath2 = StringHelper.ReverseString(folder);
-                    string revFullValue = revpath2.Split(new char[] { '\\' })[0];
+                    string revFullValue = revpath2.Split(new char[] { '\\', '/' })[0];
                     string releaseName = StringHelper.ReverseString(revFullValue);
                     string newPath = path2new + "\\FOREIGN\\" + fMnd;
                     string path22 = newPath + '\\' + releaseName;
@@ -541,8 +541,8 @@ namespace autoSort {
 
         /// <summary>
         /// Links folders whose names contain a language word such as SWEDISH under
-        /// path2new\FOREIGN\&lt;language&gt; with no date level; given the same root, these folders
-        /// sit beside the two-letter ones that SortForeign2 fills.
+        /// path2new\&lt;creation date&gt;\FOREIGN\&lt;language&gt;; given the same root, these folders
+        /// sit beside the two-letter ones that SortForeign fills.
         /// </summary>
         public static void sortForeignMovies(string path2new, string pathToMp3source) {
             String[] mnd = { "NORWEGIAN", "SWEDISH", "FINNISH", "DANISH", "GERMAN", "ICELANDIC", "DUTCH", "FRENCH", "RUSSIAN", "SPANISH", "ITALIAN", "GREEK", "ROMANIAN", "JAPANESE" };
@@ -552,16 +552,16 @@ namespace autoSort {
                 // Windows wildcard matching ignores case, so the upper-cased pattern still finds
                 // Swedish or swedish.
                 string searchPC = "*" + searchP.ToUpper() + "*";
-                string[] allfolders = System.IO.Directory.GetDirectories(pathToMp3source.ToUpper(), searchPC, System.IO.SearchOption.AllDirectories);
+                string[] allfolders = System.IO.Directory.GetDirectories(pathToMp3source, searchPC, System.IO.SearchOption.AllDirectories);
 
                 foreach (string folder in allfolders) {
                     DateTime pdate = System.IO.Directory.GetCreationTime(folder);
                     string date = pdate.ToShortDateString();
                     string revpath2 = StringHelper.ReverseString(folder);
-                    string revFullValue = revpath2.Split(new char[] { '\\' })[0];
+                    string revFullValue = revpath2.Split(new char[] { '\\', '/' })[0];
                     string releaseName = StringHelper.ReverseString(revFullValue);
                     // The full language word, not a short code, names the destination folder.
-                    string newPath = path2new + "\\FOREIGN\\" + searchP;
+                    string newPath = path2new + "\\" + date + "\\FOREIGN\\" + searchP;
                     string path22 = newPath + '\\' + releaseName;
                     string path12 = pathToMp3source + '\\' + releaseName;
 
