@@ -31,15 +31,16 @@ namespace autoSort {
 
         /// <summary>
         /// Both paths go through GetFullPath, which collapses '..' segments, and each gets exactly
-        /// one trailing backslash so that a sibling with the same prefix fails. With base
+        /// one trailing directory separator (a backslash on Windows, the '/' that GetFullPath
+        /// returns under Mono) so that a sibling with the same prefix fails. With base
         /// C:\out\ARTIST, the candidate C:\out\ARTIST\..\x resolves to C:\out\x\ and fails,
         /// C:\out\ARTISTS\ fails, and C:\out\ARTIST\Abba\ passes. Case is ignored, as in Windows
         /// paths. Invalid path characters make GetFullPath throw ArgumentException, which the tag
         /// methods catch.
         /// </summary>
         private static bool IsUnder(string baseDir, string candidate) {
-            string root = Path.GetFullPath(baseDir).TrimEnd('\\') + "\\";
-            string full = Path.GetFullPath(candidate).TrimEnd('\\') + "\\";
+            string root = Path.GetFullPath(baseDir).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            string full = Path.GetFullPath(candidate).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
 
