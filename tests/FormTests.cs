@@ -1,5 +1,5 @@
 /*
- * Jobs 1 to 4, 9 (Copy Release), 10 and 12 of JOBS.md, through Form1 as Program creates it.
+ * Jobs 1 to 4, 7, 9 (Copy Release), 10 and 12 of JOBS.md, through Form1 as Program creates it.
  */
 using System.IO;
 using System.Linq;
@@ -112,6 +112,25 @@ namespace autoSort.Tests {
                 Assert.Equal(500000, timer.Interval);
                 Assert.Equal(50000000, nukes.Interval);
                 Assert.True(form.Get<TextBox>("textBox1").ReadOnly && form.Get<TextBox>("textBox2").ReadOnly);
+            }
+        }
+
+        [Fact]
+        public void CleanUpDeletesTheOutputAndOldReleasesWhenTheDiskIsFull() {
+            using (Tree tree = new Tree())
+            using (Form1 form = FormAccess.Open(tree.Source, tree.Destination)) {
+                string release = tree.Release("Old.Release.Name-2012-GRP");
+                Directory.CreateDirectory(tree.Destination);
+                form.Get<CheckBox>("cleanUp").Checked = true;
+                form.Get<TextBox>("oldRelease").Text = "0";
+                form.Get<TextBox>("discSpace").Text = "0";
+                form.Raise("OnTimedEvent");
+                Assert.False(Directory.Exists(tree.Destination));
+                Assert.True(Directory.Exists(release));
+
+                form.Get<TextBox>("discSpace").Text = "999999999";
+                form.Raise("OnTimedEvent");
+                Assert.False(Directory.Exists(release));
             }
         }
 
