@@ -32,7 +32,7 @@ namespace autoSort.Tests {
                 form.orlydb(Path.Combine(tree.Source, "Unknown.Release.2012-NONE"));
                 form.orlydb(Path.Combine(tree.Source, "Spaced.Reason.Release-2012-GRP"));
                 Assert.Empty(form.Rows("nukeList"));
-                Assert.Empty(Directory.GetDirectories(tree.Source, "*", SearchOption.AllDirectories).Where(d => d.Contains("[NUKED]")));
+                Assert.DoesNotContain(Directory.GetDirectories(tree.Source, "*", SearchOption.AllDirectories), d => d.Contains("[NUKED]"));
 
                 form.orlydb(Path.Combine(tree.Source, Nuked));
                 form.orlydb(Path.Combine(tree.Source, Nuked));
