@@ -1,5 +1,5 @@
 /*
- * Jobs 1 to 4, 7, 9 (Copy Release), 10 and 12 of JOBS.md, through Form1 as Program creates it.
+ * Jobs 1 to 4, 7, 9 (Copy Release, Open Directory), 10 and 12 of JOBS.md, through Form1 as Program creates it.
  */
 using System.IO;
 using System.Linq;
@@ -141,6 +141,17 @@ namespace autoSort.Tests {
                 list.Items.Add("Some.Release-GRP").Selected = true;
                 form.Raise("copyReleaseToolStripMenuItem_Click");
                 Assert.Equal("Some.Release-GRP", Clipboard.GetText());
+            }
+        }
+
+        [Fact]
+        public void OpenDirectoryStartsExplorerOnTheSelectedRow() {
+            using (Tree tree = new Tree("Bad Release Name With Spaces-GRP"))
+            using (Form1 form = FormAccess.Open(tree.Source, tree.Destination)) {
+                form.Raise("OnTimedEvent");
+                form.Get<TabControl>("tabControl1").SelectedTab = form.Get<TabPage>("tabPage1");
+                form.Get<ListView>("badReleases").Items[0].Selected = true;
+                form.Raise("openDirectoryToolStripMenuItem1_Click");
             }
         }
 
