@@ -1537,6 +1537,8 @@ namespace autoSort
                     string Reverse = StringHelper.ReverseString(s);
                     string[] H4 = (Reverse.Split('\\', '/'));
                     string releaseName = StringHelper.ReverseString(H4[0]);
+                    // The per-release sorts link to the folder that holds the release, at any depth.
+                    string releaseParent = Path.GetDirectoryName(s);
 
                     string stringCheck2 = @"[\s\\\~" + "!@#$%^*+{}:|\"?`;'´&,/[\\]]+";
                     Regex _Regex = new Regex(stringCheck2);
@@ -1665,34 +1667,34 @@ namespace autoSort
                         {
                             if (makeToday.Checked)
                             {
-                                sortAlgo.SortToday(_Regex, releaseName, folder3, today, folder);
+                                sortAlgo.SortToday(_Regex, releaseName, folder3, today, releaseParent);
                             }
 
                             if (dates.Checked)
                             {
-                                sortAlgo.SortDatesOnly(_Regex, releaseName, folder3, today, folder);
+                                sortAlgo.SortDatesOnly(_Regex, releaseName, folder3, today, releaseParent);
                             }
 
                             if (genres.Checked)
                             {
-                                sortAlgo.genreChecked(releaseName, _Regex, folder3, today, folder, allfiles1);
+                                sortAlgo.genreChecked(releaseName, _Regex, folder3, today, releaseParent, allfiles1);
                             }
 
                             if (artist.Checked)
                             {
-                                sortAlgo.artistChecked(releaseName, _Regex, folder3, today, folder, allfiles1);
+                                sortAlgo.artistChecked(releaseName, _Regex, folder3, today, releaseParent, allfiles1);
                             }
                         }
                         else if (sortBunch.Checked == true)
                         {
                             if (genres.Checked)
                             {
-                                sortAlgo.genreChecked2(releaseName, _Regex, folder3, today, folder, allfiles1);
+                                sortAlgo.genreChecked2(releaseName, _Regex, folder3, today, releaseParent, allfiles1);
                             }
 
                             if (artist.Checked)
                             {
-                                sortAlgo.artistChecked2(releaseName, _Regex, folder3, today, folder, allfiles1);
+                                sortAlgo.artistChecked2(releaseName, _Regex, folder3, today, releaseParent, allfiles1);
                             }
                         }
 

@@ -2,8 +2,8 @@
  * Builds shortcut views of a release collection by creating directory symbolic links under an
  * output root, never moving or deleting the source folders. The scan methods search the whole
  * source tree with one wildcard per letter, year or language tag. Each takes a match's last path
- * segment as the release name, creates the category folder and links it to pathToMp3source plus
- * that name. The per-release methods take one release name and a regex filter; the artist and
+ * segment as the release name, creates the category folder and links it to the matched folder
+ * itself. The per-release methods take one release name and a regex filter; the artist and
  * genre ones also read ID3 tags from getFiles[0]. Methods without the 2 suffix add a date folder
  * level, while the 2 variants write straight under the root.
  */
@@ -34,14 +34,15 @@ namespace autoSort {
         /// one trailing directory separator (a backslash on Windows, the '/' that GetFullPath
         /// returns under Mono) so that a sibling with the same prefix fails. With base
         /// C:\out\ARTIST, the candidate C:\out\ARTIST\..\x resolves to C:\out\x\ and fails,
-        /// C:\out\ARTISTS\ fails, and C:\out\ARTIST\Abba\ passes. Case is ignored, as in Windows
+        /// C:\out\ARTISTS\ fails, C:\out\ARTIST itself (an empty artist or genre) fails, and
+        /// C:\out\ARTIST\Abba\ passes. Case is ignored, as in Windows
         /// paths. Invalid path characters make GetFullPath throw ArgumentException, which the tag
         /// methods catch.
         /// </summary>
         private static bool IsUnder(string baseDir, string candidate) {
             string root = Path.GetFullPath(baseDir).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             string full = Path.GetFullPath(candidate).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
-            return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
+            return full.Length > root.Length && full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -75,9 +76,8 @@ namespace autoSort {
                             string releaseName = StringHelper.ReverseString(revFullValue);
                             string newPath = path2new + "\\" + date + "\\ALPABETICAL\\" + searchP;
                             string path22 = newPath + '\\' + releaseName;
-                            // The link target is rebuilt from the source root and the release name
-                            // instead of using folder directly.
-                            string path12 = pathToMp3source + '\\' + releaseName;
+                            // The link target is the matched folder itself, at whatever depth.
+                            string path12 = folder;
                             
                             // CreateDirectory also creates any missing parents, such as the date
                             // and ALPABETICAL levels; the letter folder is made even when the
@@ -110,7 +110,7 @@ namespace autoSort {
                     string releaseName = StringHelper.ReverseString(revFullValue);
                     string newPath = path2new + "\\ALPABETICAL\\" + searchP;
                     string path22 = newPath + '\\' + releaseName;
-                    string path12 = pathToMp3source + '\\' + releaseName;
+                    string path12 = folder;
 
                     if (!System.IO.Directory.Exists(newPath)) {
                         System.IO.Directory.CreateDirectory(newPath);
@@ -143,7 +143,7 @@ namespace autoSort {
                     // sortalpa.
                     string newPath = path2new + "\\" + date + "\\YEAR\\" + i;
                     string path22 = newPath + '\\' + releaseName;
-                    string path12 = pathToMp3source + '\\' + releaseName;
+                    string path12 = folder;
 
                     if (!System.IO.Directory.Exists(newPath)) {
                         System.IO.Directory.CreateDirectory(newPath);
@@ -169,7 +169,7 @@ namespace autoSort {
                     string releaseName = StringHelper.ReverseString(revFullValue);
                     string newPath = path2new + "\\YEAR\\" + i;
                     string path22 = newPath + '\\' + releaseName;
-                    string path12 = pathToMp3source + '\\' + releaseName;
+                    string path12 = folder;
 
                     if (!System.IO.Directory.Exists(newPath)) {
                         System.IO.Directory.CreateDirectory(newPath);
@@ -497,7 +497,7 @@ namespace autoSort {
                     string releaseName = StringHelper.ReverseString(revFullValue);
                     string newPath = path2new + "\\" + date + "\\FOREIGN\\" + fMnd;
                     string path22 = newPath + '\\' + releaseName;
-                    string path12 = pathToMp3source + '\\' + releaseName;
+                    string path12 = folder;
 
                     if (!System.IO.Directory.Exists(newPath)) {
                         System.IO.Directory.CreateDirectory(newPath);
@@ -528,7 +528,7 @@ namespace autoSort {
                     string releaseName = StringHelper.ReverseString(revFullValue);
                     string newPath = path2new + "\\FOREIGN\\" + fMnd;
                     string path22 = newPath + '\\' + releaseName;
-                    string path12 = pathToMp3source + '\\' + releaseName;
+                    string path12 = folder;
 
                     if (!System.IO.Directory.Exists(newPath)) {
                         System.IO.Directory.CreateDirectory(newPath);
@@ -564,7 +564,7 @@ namespace autoSort {
                     // The full language word, not a short code, names the destination folder.
                     string newPath = path2new + "\\" + date + "\\FOREIGN\\" + searchP;
                     string path22 = newPath + '\\' + releaseName;
-                    string path12 = pathToMp3source + '\\' + releaseName;
+                    string path12 = folder;
 
                     if (!System.IO.Directory.Exists(newPath)) {
                         System.IO.Directory.CreateDirectory(newPath);

@@ -89,6 +89,34 @@ namespace autoSort.Tests {
         }
 
         [Fact]
+        public void BlankArtistOrNoTagLinksNothingIntoTheRootFolder() {
+            using (Tree tree = new Tree(Album)) {
+                tree.Mp3(Album, null, null, null, 0);
+                Sort(tree, "genres");
+                Assert.Null(Linked(tree, Album, true, "GENRE"));
+                Sort(tree, "genres", "sortBunch");
+                Assert.Null(Linked(tree, Album, false, "GENRE"));
+            }
+            using (Tree tree = new Tree(Album)) {
+                tree.Mp3(Album, "Daft Punk", "Trance", "", 17);
+                Sort(tree, "artist");
+                Assert.Null(Linked(tree, Album, true, "ARTIST"));
+                Assert.NotNull(Linked(tree, Album, true, "ARTIST/Daft.Punk"));
+            }
+        }
+
+        [Fact]
+        public void NestedReleasesLinkToTheirOwnFolder() {
+            using (Tree tree = new Tree()) {
+                string nested = tree.Release("Collection/Abba-Gold-2004-GRP");
+                Sort(tree, "alpa", "makeToday");
+                string dated = Path.Combine(tree.Destination, Tree.Date(nested));
+                Assert.Equal(nested, Tree.LinkTarget(Path.Combine(dated, "ALPABETICAL/A/Abba-Gold-2004-GRP")));
+                Assert.Equal(nested, Tree.LinkTarget(Path.Combine(dated, "NEW-TODAY/Abba-Gold-2004-GRP")));
+            }
+        }
+
+        [Fact]
         public void GenreFromID3v2BeforeID3v1() {
             using (Tree tree = new Tree(Album)) {
                 tree.Mp3(Album, "Daft Punk", "Trance", "Daft Punk", 17);
