@@ -1268,6 +1268,7 @@ namespace autoSort
 
                     Int32 sec = trackBar1.Value;
                     Int32 sec2 = trackBar2.Value;
+                    timer.Tick -= new System.EventHandler(OnTimedEvent);
                     timer.Tick += new System.EventHandler(OnTimedEvent);
                     timer.Interval = 1000 * sec; // 1000
                     // Enable timer.
@@ -1277,6 +1278,7 @@ namespace autoSort
                     timer.Start();
 
 
+                    t2.Tick -= new EventHandler(checkNukes);
                     t2.Tick += new EventHandler(checkNukes);
                     t2.Interval = 1000 * sec2;
                     t2.Enabled = true;
@@ -1427,7 +1429,7 @@ namespace autoSort
             string[] folders = Directory.GetDirectories(folder, all, SearchOption.AllDirectories);
             foreach (string folderPath in folders)//empty the folders TRASH THE CRAPPY RELEASES
             {
-                Int64 skipFile = Convert.ToInt64(skipBiggerThan.Text);
+                Int64.TryParse(skipBiggerThan.Text, out Int64 skipFile);
 
                 if (skipFile > 0)
                 {
@@ -1550,7 +1552,7 @@ namespace autoSort
                         if (!_Regex.IsMatch(releaseName) && releaseName.Length > 15)
                         {
 
-                            Int64 skipFile = Convert.ToInt64(skipBiggerThan.Text);
+                            Int64.TryParse(skipBiggerThan.Text, out Int64 skipFile);
 
                             if (skipFile > 0)
                             {
@@ -1718,7 +1720,7 @@ namespace autoSort
             {
                 this.GuiThread(() =>
                 {
-                    systemLog.Text = "Path to long!";
+                    systemLog.Items.Add("Path to long!");
 
                 });
 
@@ -1926,16 +1928,18 @@ namespace autoSort
         public static string getSourcecode(String url)
         {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            StreamReader reader = new StreamReader(response.GetResponseStream());
-            string content = reader.ReadToEnd();
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+            {
+                string content = reader.ReadToEnd();
 
-            content = WebUtility.HtmlDecode(content);
+                content = WebUtility.HtmlDecode(content);
 
-            reader.Close();
-            response.Close();
+                reader.Close();
+                response.Close();
 
-            return content;
+                return content;
+            }
         }
 
         public void orlydb(string folder)
@@ -2030,6 +2034,9 @@ namespace autoSort
 
             }
             catch (DirectoryNotFoundException)
+            {
+            }
+            catch (WebException)
             {
             }
 

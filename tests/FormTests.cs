@@ -3,6 +3,7 @@
  */
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -157,7 +158,8 @@ namespace autoSort.Tests {
 
         [Fact]
         public void ClearEmptiesTheLogAndListsAndAllowsANewStart() {
-            using (Form1 form = FormAccess.Open("/releases", "/sorted")) {
+            using (Tree tree = new Tree("Good.Release.Name-2012-GRP"))
+            using (Form1 form = FormAccess.Open(tree.Source, tree.Destination)) {
                 form.Get<Button>("button1").PerformClick();
                 form.Get<Timer>("timer").Stop();
                 form.Get<Timer>("t2").Stop();
@@ -168,6 +170,13 @@ namespace autoSort.Tests {
                 Assert.Empty(form.Log());
                 Assert.Empty(form.Rows("listBox1").Concat(form.Rows("badReleases")).Concat(form.Rows("nukeList")));
                 Assert.False(form.Get<bool>("threadRunning"));
+
+                form.Get<Button>("button1").PerformClick();
+                Timer timer = form.Get<Timer>("timer");
+                timer.Stop();
+                form.Get<Timer>("t2").Stop();
+                typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(timer, new object[] { System.EventArgs.Empty });
+                Assert.Single(form.Log(), line => line.StartsWith("Number of Releases"));
             }
         }
 

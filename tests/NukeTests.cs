@@ -4,6 +4,7 @@
  */
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using Xunit;
 
@@ -37,6 +38,23 @@ namespace autoSort.Tests {
                 form.orlydb(Path.Combine(tree.Source, Nuked));
                 form.orlydb(Path.Combine(tree.Source, Nuked));
                 Assert.Single(form.Rows("nukeList"));
+            }
+        }
+
+        [Fact]
+        public void AnUnreachableLookupListsNothing() {
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+            try {
+                using (Tree tree = new Tree(Nuked))
+                using (Form1 form = FormAccess.Open(tree.Source, tree.Destination)) {
+                    form.Get<CheckBox>("CheckNukes").Checked = true;
+                    form.Raise("checkNukes");
+                    Assert.Empty(form.Rows("nukeList"));
+                }
+            }
+            finally {
+                WebRequest.DefaultWebProxy = proxy;
             }
         }
     }

@@ -67,6 +67,10 @@ namespace autoSort.Tests {
                 form.Raise("OnTimedEvent");
                 Assert.Empty(form.Rows("listBox1"));
                 Assert.Contains("Number of Releases: 0", form.Log());
+
+                form.Get<TextBox>("skipBiggerThan").Text = "";
+                form.Raise("OnTimedEvent");
+                Assert.Equal("Big.Release.Name-2012-GRP", form.Rows("listBox1").Single()[0]);
             }
         }
     }
