@@ -53,9 +53,9 @@ namespace autoSort {
         /// pattern and get no link.
         /// </summary>
         public static void sortalpa(string path2new, string pathToMp3source) {
-            String[] alp = { "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O", "P", "Q", "R", "S", "T", "U", "V", "W", "X", "Y", "Z" };
-            for (int i = 0; i < 26; i++) {
-                string searchP = alp[i];
+            String[] letters = { "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O", "P", "Q", "R", "S", "T", "U", "V", "W", "X", "Y", "Z" };
+            for (int i = 0; i < letters.Length; i++) {
+                string searchP = letters[i];
                 string searchPC = searchP + "*";
                 // AllDirectories recurses, so subfolders at any depth whose names start with the
                 // letter are matched, not only top-level releases.
@@ -99,9 +99,9 @@ namespace autoSort {
         /// no date level, so releases from every creation day share one tree.
         /// </summary>
         public static void sortalpa2(string path2new, string pathToMp3source) {
-            String[] alp = { "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O", "P", "Q", "R", "S", "T", "U", "V", "W", "X", "Y", "Z" };
-            for (int i = 0; i < 26; i++) {
-                string searchP = alp[i];
+            String[] letters = { "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O", "P", "Q", "R", "S", "T", "U", "V", "W", "X", "Y", "Z" };
+            for (int i = 0; i < letters.Length; i++) {
+                string searchP = letters[i];
                 string searchPC = searchP + "*";
                 string[] allfolders = System.IO.Directory.GetDirectories(pathToMp3source, searchPC, System.IO.SearchOption.AllDirectories);
                 foreach (string folder in allfolders) {
@@ -194,20 +194,18 @@ namespace autoSort {
             // NullReferenceException are caught below, so the call ends without a link and reports
             // nothing to the caller.
             try {
-                string mp3folder = getFiles[0];
-                string mp3ext = Path.GetExtension(mp3folder.Trim());
+                string mp3File = getFiles[0];
+                string mp3ext = Path.GetExtension(mp3File.Trim());
 
                 if (mp3ext == ".mp3" && (!rx.IsMatch(releaseName))) {
-                    string mp3path = getFiles[0];
-
                     UltraID3 u = new UltraID3();
-                    u.Read(mp3path);
+                    u.Read(mp3File);
 
                     // ID3v1 and ID3v2 are handled independently, so a file carrying both makes two
                     // link attempts: different artist spellings give two artist folders, while the
                     // same artist aims both attempts at one link path.
                     if (u.ID3v1Tag.ExistsInFile) {
-                        string artist1 = u.ID3v1Tag.Artist.ToString();
+                        string artist1 = u.ID3v1Tag.Artist;
                         // Only spaces become dots, so Daft Punk becomes the folder Daft.Punk;
                         // every other character passes through unchanged.
                         string artist2 = Regex.Replace(artist1, @"[ ]", ".");
@@ -230,7 +228,7 @@ namespace autoSort {
 
                     // Runs whether or not the ID3v1 branch above made a link.
                     if (u.ID3v2Tag.ExistsInFile) {
-                        string artist1 = u.ID3v2Tag.Artist.ToString();
+                        string artist1 = u.ID3v2Tag.Artist;
                         string artist2 = Regex.Replace(artist1, @"[ ]", ".");
 
                         if (!rx.IsMatch(artist2) && IsUnder(path2new + "\\" + today + "\\ARTIST", path2new + "\\" + today + "\\ARTIST\\" + artist2)) {
@@ -248,7 +246,6 @@ namespace autoSort {
                 }//end fillechecker
             }
             catch (IndexOutOfRangeException ) {
-                string bla = "No Mp3 In Release : " + releaseName;
             }
             catch (ArgumentException ) {
             }
@@ -263,17 +260,15 @@ namespace autoSort {
         public static void artistChecked2(string releaseName, System.Text.RegularExpressions.Regex rx, string path2new,
             string today, string pathToMp3source, string[] getFiles) {
             try {
-                string mp3folder = getFiles[0];
-                string mp3ext = Path.GetExtension(mp3folder.Trim());
+                string mp3File = getFiles[0];
+                string mp3ext = Path.GetExtension(mp3File.Trim());
 
                 if (mp3ext == ".mp3" && (!rx.IsMatch(releaseName))) {
-                    string mp3path = getFiles[0];
-
                     UltraID3 u = new UltraID3();
-                    u.Read(mp3path);
+                    u.Read(mp3File);
 
                     if (u.ID3v1Tag.ExistsInFile) {
-                        string artist1 = u.ID3v1Tag.Artist.ToString();
+                        string artist1 = u.ID3v1Tag.Artist;
                         string artist2 = Regex.Replace(artist1, @"[ ]", ".");
 
                         if (!rx.IsMatch(artist2) && IsUnder(path2new + "\\ARTIST", path2new + "\\ARTIST\\" + artist2)) {
@@ -290,7 +285,7 @@ namespace autoSort {
                     }
 
                     if (u.ID3v2Tag.ExistsInFile) {
-                        string artist1 = u.ID3v2Tag.Artist.ToString();
+                        string artist1 = u.ID3v2Tag.Artist;
                         string artist2 = Regex.Replace(artist1, @"[ ]", ".");
 
                         // Same rx and IsUnder guard as the ID3v1 branch, applied to the ID3v2
@@ -310,12 +305,11 @@ namespace autoSort {
 
                 }//end fillechecker
             }
-            catch (IndexOutOfRangeException ie) {
-                string bla = "No Mp3 In Release : " + releaseName;
+            catch (IndexOutOfRangeException) {
             }
-            catch (ArgumentException ae) {
+            catch (ArgumentException) {
             }
-            catch (NullReferenceException ne) {
+            catch (NullReferenceException) {
             }
         }
 
@@ -327,27 +321,22 @@ namespace autoSort {
         public static void genreChecked(string releaseName, System.Text.RegularExpressions.Regex rx, string path2new, 
             string today, string pathToMp3source, string[] getFiles) {
             try {
-                string mp3folder = getFiles[0];
-                string mp3ext = Path.GetExtension(mp3folder.Trim());
+                string mp3File = getFiles[0];
+                string mp3ext = Path.GetExtension(mp3File.Trim());
                 
                 if (mp3ext == ".mp3" && (!rx.IsMatch(releaseName))) {
-                    string mp3path = getFiles[0];
-
                     UltraID3 u = new UltraID3();
-                    u.Read(mp3path);
+                    u.Read(mp3File);
 
                     string genrePath = "";
                     if (u.ID3v2Tag.ExistsInFile) {
-                        string genre = u.ID3v2Tag.Genre.ToString();
+                        string genre = u.ID3v2Tag.Genre;
                         // Spaces become dots as for artists, so Hip Hop becomes Hip.Hop.
                         genrePath = Regex.Replace(genre, @"[ ]", ".");
                     }
                     else if (u.ID3v1Tag.ExistsInFile) {
-                        string genre = u.ID3v1Tag.GenreName.ToString();
+                        string genre = u.ID3v1Tag.GenreName;
                         genrePath = Regex.Replace(genre, @"[ ]", ".");
-                    }
-                    else {
-                        string errorMessage = "Error, cant find ID3 tag : " + releaseName;
                     }
 
                     // Unlike the artist methods, rx is not tested on the genre; the only guard is
@@ -365,12 +354,11 @@ namespace autoSort {
                     CreateSymbolicLink(path1, path12, SYMLINK_FLAG_DIRECTORY);
                 }//end fillechecker
             }
-            catch (IndexOutOfRangeException ie) {
-                string bla = "No Mp3 In Release : " + releaseName;
+            catch (IndexOutOfRangeException) {
             }
-            catch (ArgumentException ae) {
+            catch (ArgumentException) {
             }
-            catch (NullReferenceException ne) {
+            catch (NullReferenceException) {
             }
         }
 
@@ -381,27 +369,22 @@ namespace autoSort {
         public static void genreChecked2(string releaseName, System.Text.RegularExpressions.Regex rx, string path2new,
             string today, string pathToMp3source, string[] getFiles) {
             try {
-                string mp3folder = getFiles[0];
-                string mp3ext = Path.GetExtension(mp3folder.Trim());
+                string mp3File = getFiles[0];
+                string mp3ext = Path.GetExtension(mp3File.Trim());
 
                 if (mp3ext == ".mp3" && (!rx.IsMatch(releaseName))) {
-                    string mp3path = getFiles[0];
-
                     UltraID3 u = new UltraID3();
-                    u.Read(mp3path);
+                    u.Read(mp3File);
 
                     string genrePath = "";
                     // The else-if means an ID3v1 genre is read only when no ID3v2 tag exists.
                     if (u.ID3v2Tag.ExistsInFile) {
-                        string genre = u.ID3v2Tag.Genre.ToString();
+                        string genre = u.ID3v2Tag.Genre;
                         genrePath = Regex.Replace(genre, @"[ ]", ".");
                     }
                     else if (u.ID3v1Tag.ExistsInFile) {
-                        string genre = u.ID3v1Tag.GenreName.ToString();
+                        string genre = u.ID3v1Tag.GenreName;
                         genrePath = Regex.Replace(genre, @"[ ]", ".");
-                    }
-                    else {
-                        string errorMessage = "Error, cant find ID3 tag : " + releaseName;
                     }
 
                     string newPath = path2new + "\\GENRE\\" + genrePath;
@@ -417,12 +400,11 @@ namespace autoSort {
                     CreateSymbolicLink(path1, path12, SYMLINK_FLAG_DIRECTORY);
                 }//end fillechecker
             }
-            catch (IndexOutOfRangeException ie) {
-                string bla = "No Mp3 In Release : " + releaseName;
+            catch (IndexOutOfRangeException) {
             }
-            catch (ArgumentException ae) {
+            catch (ArgumentException) {
             }
-            catch (NullReferenceException ne) {
+            catch (NullReferenceException) {
             }
         }
 
@@ -480,22 +462,22 @@ namespace autoSort {
         /// linked under both.
         /// </summary>
         public static void SortForeign(string path2new, string pathToMp3source) {
-            String[] mnd = { "-SE-", "-SE_", "-DE-", "-PL-", "-NO-", "-DK-", "-FI-", "-NL-", "-FR-", "-CZ-", "-ES-", "-RU-", "-RO-" };
+            String[] tags = { "-SE-", "-SE_", "-DE-", "-PL-", "-NO-", "-DK-", "-FI-", "-NL-", "-FR-", "-CZ-", "-ES-", "-RU-", "-RO-" };
 
-            for (int mndIndex = 0; mndIndex < mnd.Length; mndIndex++) {
-                string searchP = mnd[mndIndex];
+            for (int i = 0; i < tags.Length; i++) {
+                string searchP = tags[i];
                 string searchPC = "*" + searchP + "*";
                 string[] allfolders = System.IO.Directory.GetDirectories(pathToMp3source, searchPC, System.IO.SearchOption.AllDirectories);
                 foreach (string folder in allfolders) {
                     // Strips dashes, parentheses, underscores and spaces, so -SE- and -SE_ both
                     // map to the folder SE and their releases share it.
-                    string fMnd = Regex.Replace(searchP, @"[-()_ ]", string.Empty);
+                    string tagFolder = Regex.Replace(searchP, @"[-()_ ]", string.Empty);
                     DateTime pdate = System.IO.Directory.GetCreationTime(folder);
                     string date = pdate.ToShortDateString();
                     string revpath2 = StringHelper.ReverseString(folder);
                     string revFullValue = revpath2.Split(new char[] { '\\', '/' })[0];
                     string releaseName = StringHelper.ReverseString(revFullValue);
-                    string newPath = path2new + "\\" + date + "\\FOREIGN\\" + fMnd;
+                    string newPath = path2new + "\\" + date + "\\FOREIGN\\" + tagFolder;
                     string path22 = newPath + '\\' + releaseName;
                     string path12 = folder;
 
@@ -514,19 +496,19 @@ namespace autoSort {
         /// level.
         /// </summary>
         public static void SortForeign2(string path2new, string pathToMp3source) {
-            String[] mnd = { "-SE-", "-SE_", "-DE-", "-PL-", "-NO-", "-DK-", "-FI-", "-NL-", "-FR-", "-CZ-", "-ES-", "-RU-", "-RO-" };
+            String[] tags = { "-SE-", "-SE_", "-DE-", "-PL-", "-NO-", "-DK-", "-FI-", "-NL-", "-FR-", "-CZ-", "-ES-", "-RU-", "-RO-" };
 
-            for (int mndIndex = 0; mndIndex < mnd.Length; mndIndex++) {
-                string searchP = mnd[mndIndex];
+            for (int i = 0; i < tags.Length; i++) {
+                string searchP = tags[i];
                 string searchPC = "*" + searchP + "*";
                 string[] allfolders = System.IO.Directory.GetDirectories(pathToMp3source, searchPC, System.IO.SearchOption.AllDirectories);
 
                 foreach (string folder in allfolders) {
-                    string fMnd = Regex.Replace(searchP, @"[-()_ ]", string.Empty);
+                    string tagFolder = Regex.Replace(searchP, @"[-()_ ]", string.Empty);
                     string revpath2 = StringHelper.ReverseString(folder);
                     string revFullValue = revpath2.Split(new char[] { '\\', '/' })[0];
                     string releaseName = StringHelper.ReverseString(revFullValue);
-                    string newPath = path2new + "\\FOREIGN\\" + fMnd;
+                    string newPath = path2new + "\\FOREIGN\\" + tagFolder;
                     string path22 = newPath + '\\' + releaseName;
                     string path12 = folder;
 
@@ -546,10 +528,10 @@ namespace autoSort {
         /// sit beside the two-letter ones that SortForeign fills.
         /// </summary>
         public static void sortForeignMovies(string path2new, string pathToMp3source) {
-            String[] mnd = { "NORWEGIAN", "SWEDISH", "FINNISH", "DANISH", "GERMAN", "ICELANDIC", "DUTCH", "FRENCH", "RUSSIAN", "SPANISH", "ITALIAN", "GREEK", "ROMANIAN", "JAPANESE" };
+            String[] languages = { "NORWEGIAN", "SWEDISH", "FINNISH", "DANISH", "GERMAN", "ICELANDIC", "DUTCH", "FRENCH", "RUSSIAN", "SPANISH", "ITALIAN", "GREEK", "ROMANIAN", "JAPANESE" };
 
-            for (int mndIndex = 0; mndIndex < mnd.Length; mndIndex++) {
-                string searchP = mnd[mndIndex];
+            for (int i = 0; i < languages.Length; i++) {
+                string searchP = languages[i];
                 // Windows wildcard matching ignores case, so the upper-cased pattern still finds
                 // Swedish or swedish.
                 string searchPC = "*" + searchP.ToUpper() + "*";
