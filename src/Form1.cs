@@ -51,7 +51,7 @@ namespace autoSort
         private TabPage tabPage3;
         private Button delete;
         private System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-        private System.Windows.Forms.Timer t2 = new System.Windows.Forms.Timer();
+        private System.Windows.Forms.Timer nukeTimer = new System.Windows.Forms.Timer();
         private NotifyIcon notifyIcon;
         private CheckBox cleanUp;
         private Label label4;
@@ -59,7 +59,7 @@ namespace autoSort
         private CheckBox dates;
         private TabPage tabPage6;
         private Label label8;
-        private ListView listBox1;
+        private ListView newReleases;
         private ColumnHeader releasenameCol;
         private ColumnHeader SizeCol;
         private ColumnHeader GroupCol;
@@ -98,10 +98,10 @@ namespace autoSort
         private GroupBox groupBox5;
         private Label label9;
         private Label label10;
-        private TextBox minutesNuke;
+        private TextBox nukeHours;
         private TrackBar trackBar2;
         private Label label11;
-        private TextBox secNuke;
+        private TextBox nukeMinutes;
         private GroupBox groupBox4;
         private Label label7;
         private Label label3;
@@ -185,7 +185,7 @@ namespace autoSort
             this.systemLog = new System.Windows.Forms.ListBox();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage2 = new System.Windows.Forms.TabPage();
-            this.listBox1 = new System.Windows.Forms.ListView();
+            this.newReleases = new System.Windows.Forms.ListView();
             this.releasenameCol = new System.Windows.Forms.ColumnHeader();
             this.SizeCol = new System.Windows.Forms.ColumnHeader();
             this.GroupCol = new System.Windows.Forms.ColumnHeader();
@@ -219,10 +219,10 @@ namespace autoSort
             this.groupBox5 = new System.Windows.Forms.GroupBox();
             this.label9 = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
-            this.minutesNuke = new System.Windows.Forms.TextBox();
+            this.nukeHours = new System.Windows.Forms.TextBox();
             this.trackBar2 = new System.Windows.Forms.TrackBar();
             this.label11 = new System.Windows.Forms.Label();
-            this.secNuke = new System.Windows.Forms.TextBox();
+            this.nukeMinutes = new System.Windows.Forms.TextBox();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.label7 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
@@ -584,7 +584,7 @@ namespace autoSort
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.listBox1);
+            this.tabPage2.Controls.Add(this.newReleases);
             this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
@@ -593,23 +593,23 @@ namespace autoSort
             this.tabPage2.Text = "New Releases";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
-            // listBox1
+            // newReleases
             // 
-            this.listBox1.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.newReleases.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.releasenameCol,
             this.SizeCol,
             this.GroupCol,
             this.columnHeader4,
             this.columnHeader9});
-            this.listBox1.ContextMenuStrip = this.contextMenuStrip1;
-            this.listBox1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.listBox1.FullRowSelect = true;
-            this.listBox1.Location = new System.Drawing.Point(3, 3);
-            this.listBox1.Name = "listBox1";
-            this.listBox1.Size = new System.Drawing.Size(1259, 547);
-            this.listBox1.TabIndex = 2;
-            this.listBox1.UseCompatibleStateImageBehavior = false;
-            this.listBox1.View = System.Windows.Forms.View.Details;
+            this.newReleases.ContextMenuStrip = this.contextMenuStrip1;
+            this.newReleases.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.newReleases.FullRowSelect = true;
+            this.newReleases.Location = new System.Drawing.Point(3, 3);
+            this.newReleases.Name = "newReleases";
+            this.newReleases.Size = new System.Drawing.Size(1259, 547);
+            this.newReleases.TabIndex = 2;
+            this.newReleases.UseCompatibleStateImageBehavior = false;
+            this.newReleases.View = System.Windows.Forms.View.Details;
             // 
             // releasenameCol
             // 
@@ -841,10 +841,10 @@ namespace autoSort
             // 
             this.groupBox5.Controls.Add(this.label9);
             this.groupBox5.Controls.Add(this.label10);
-            this.groupBox5.Controls.Add(this.minutesNuke);
+            this.groupBox5.Controls.Add(this.nukeHours);
             this.groupBox5.Controls.Add(this.trackBar2);
             this.groupBox5.Controls.Add(this.label11);
-            this.groupBox5.Controls.Add(this.secNuke);
+            this.groupBox5.Controls.Add(this.nukeMinutes);
             this.groupBox5.Location = new System.Drawing.Point(411, 164);
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Size = new System.Drawing.Size(665, 146);
@@ -870,14 +870,14 @@ namespace autoSort
             this.label10.TabIndex = 9;
             this.label10.Text = "Hours:";
             // 
-            // minutesNuke
+            // nukeHours
             // 
-            this.minutesNuke.BackColor = System.Drawing.Color.White;
-            this.minutesNuke.Location = new System.Drawing.Point(192, 87);
-            this.minutesNuke.Name = "minutesNuke";
-            this.minutesNuke.ReadOnly = true;
-            this.minutesNuke.Size = new System.Drawing.Size(97, 20);
-            this.minutesNuke.TabIndex = 8;
+            this.nukeHours.BackColor = System.Drawing.Color.White;
+            this.nukeHours.Location = new System.Drawing.Point(192, 87);
+            this.nukeHours.Name = "nukeHours";
+            this.nukeHours.ReadOnly = true;
+            this.nukeHours.Size = new System.Drawing.Size(97, 20);
+            this.nukeHours.TabIndex = 8;
             // 
             // trackBar2
             // 
@@ -900,14 +900,14 @@ namespace autoSort
             this.label11.TabIndex = 6;
             this.label11.Text = "Minutes:";
             // 
-            // secNuke
+            // nukeMinutes
             // 
-            this.secNuke.BackColor = System.Drawing.Color.White;
-            this.secNuke.Location = new System.Drawing.Point(378, 87);
-            this.secNuke.Name = "secNuke";
-            this.secNuke.ReadOnly = true;
-            this.secNuke.Size = new System.Drawing.Size(99, 20);
-            this.secNuke.TabIndex = 2;
+            this.nukeMinutes.BackColor = System.Drawing.Color.White;
+            this.nukeMinutes.Location = new System.Drawing.Point(378, 87);
+            this.nukeMinutes.Name = "nukeMinutes";
+            this.nukeMinutes.ReadOnly = true;
+            this.nukeMinutes.Size = new System.Drawing.Size(99, 20);
+            this.nukeMinutes.TabIndex = 2;
             // 
             // groupBox4
             // 
@@ -1278,11 +1278,11 @@ namespace autoSort
                     timer.Start();
 
 
-                    t2.Tick -= new EventHandler(checkNukes);
-                    t2.Tick += new EventHandler(checkNukes);
-                    t2.Interval = 1000 * sec2;
-                    t2.Enabled = true;
-                    t2.Start();
+                    nukeTimer.Tick -= new EventHandler(checkNukes);
+                    nukeTimer.Tick += new EventHandler(checkNukes);
+                    nukeTimer.Interval = 1000 * sec2;
+                    nukeTimer.Enabled = true;
+                    nukeTimer.Start();
 
                     textBox1.ReadOnly = true;
                     textBox2.ReadOnly = true;
@@ -1622,7 +1622,7 @@ namespace autoSort
 
                             bool alreadyFound = false;
 
-                            foreach (ListViewItem item in listBox1.Items)
+                            foreach (ListViewItem item in newReleases.Items)
                             {
                                 if (item.Text == releaseName)
                                 {
@@ -1653,13 +1653,13 @@ namespace autoSort
 
                                 this.GuiThread(() =>
                                 {
-                                    listBox1.Items.Add(item);
+                                    newReleases.Items.Add(item);
 
                                 });
 
                                 this.GuiThread(() =>
                                 {
-                                    listBox1.EnsureVisible(item.Index);
+                                    newReleases.EnsureVisible(item.Index);
                                 });
                             }
 
@@ -2233,10 +2233,10 @@ namespace autoSort
 
                                 trackBar2.Value = Convert.ToInt32(splited[21], 10);
 
-                                secNuke.Text = (trackBar2.Value / 60).ToString();
+                                nukeMinutes.Text = (trackBar2.Value / 60).ToString();
                                 done6 = trackBar2.Value / 60;
 
-                                minutesNuke.Text = (done6 / 60).ToString();
+                                nukeHours.Text = (done6 / 60).ToString();
                             }
                             catch (IndexOutOfRangeException)
                             {
@@ -2264,7 +2264,7 @@ namespace autoSort
 
             nukeList.Items.Clear();
 
-            listBox1.Items.Clear();
+            newReleases.Items.Clear();
 
             badReleases.Items.Clear();
 
@@ -2320,12 +2320,12 @@ namespace autoSort
         {
 
             Int64 sec2 = trackBar2.Value;
-            secNuke.Text = (sec2 / 60).ToString();
+            nukeMinutes.Text = (sec2 / 60).ToString();
 
             Int64 suta = (sec2 / 60);
 
-            minutesNuke.Text = (suta / 60).ToString();
-            t2.Interval = 1000 * trackBar2.Value;
+            nukeHours.Text = (suta / 60).ToString();
+            nukeTimer.Interval = 1000 * trackBar2.Value;
         }
 
         private void year_CheckedChanged(object sender, EventArgs e)
@@ -2408,10 +2408,10 @@ namespace autoSort
 
         private void copyReleaseToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var lines = listBox1.SelectedIndices;
+            var lines = newReleases.SelectedIndices;
             if (lines.Count == 1)
             {
-                var selectedItem = listBox1.Items[lines[0]];
+                var selectedItem = newReleases.Items[lines[0]];
                 string xzx = selectedItem.SubItems[0].Text;
                 Clipboard.SetDataObject(xzx.ToString());
             }
@@ -2423,7 +2423,7 @@ namespace autoSort
             {
                 try
                 {
-                    ListViewItem Xs = (ListViewItem)(listBox1.SelectedItems[0]);
+                    ListViewItem Xs = (ListViewItem)(newReleases.SelectedItems[0]);
 
                     String zz = (string)Xs.Tag;
 
@@ -2433,7 +2433,7 @@ namespace autoSort
                         try
                         {
                             Directory.Delete(zz, true);
-                            listBox1.SelectedItems[0].Remove();
+                            newReleases.SelectedItems[0].Remove();
                         }
                         catch (DirectoryNotFoundException)
                         {
@@ -2449,10 +2449,10 @@ namespace autoSort
 
         private void openDirectoryToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var lines = listBox1.SelectedIndices;
+            var lines = newReleases.SelectedIndices;
             if (lines.Count == 1)
             {
-                var selectedItem = listBox1.Items[lines[0]];
+                var selectedItem = newReleases.Items[lines[0]];
                 string xzx = selectedItem.SubItems[3].Text;
                 System.Diagnostics.Process.Start("explorer.exe", "\"" + xzx + "\"");
             }

@@ -96,7 +96,7 @@ namespace autoSort.Tests {
                 Assert.False(form.Get<CheckBox>("cleanUp").Checked);
                 Assert.Equal(1234, form.Get<TrackBar>("trackBar1").Value);
                 Assert.Equal(7200, form.Get<TrackBar>("trackBar2").Value);
-                string[] texts = { "updateIntervall", "minutes", "startYear", "stopYear", "skipBiggerThan", "discSpace", "oldRelease", "secNuke", "minutesNuke" };
+                string[] texts = { "updateIntervall", "minutes", "startYear", "stopYear", "skipBiggerThan", "discSpace", "oldRelease", "nukeMinutes", "nukeHours" };
                 Assert.Equal(new[] { "1234", "20", "1990", "2000", "5", "30", "9", "120", "2" }, texts.Select(t => form.Get<TextBox>(t).Text));
             }
             File.Delete(SettingsFile);
@@ -106,7 +106,7 @@ namespace autoSort.Tests {
         public void LetsGoStartsBothTimersAndLocksThePaths() {
             using (Form1 form = FormAccess.Open("/releases", "/sorted")) {
                 form.Get<Button>("button1").PerformClick();
-                Timer timer = form.Get<Timer>("timer"), nukes = form.Get<Timer>("t2");
+                Timer timer = form.Get<Timer>("timer"), nukes = form.Get<Timer>("nukeTimer");
                 timer.Stop();
                 nukes.Stop();
                 Assert.Equal(new[] { "Loading...will start in 500 sec!", "Running....." }, form.Log());
@@ -138,7 +138,7 @@ namespace autoSort.Tests {
         [Fact]
         public void CopyReleaseCopiesTheSelectedName() {
             using (Form1 form = FormAccess.Open()) {
-                ListView list = form.Get<ListView>("listBox1");
+                ListView list = form.Get<ListView>("newReleases");
                 list.Items.Add("Some.Release-GRP").Selected = true;
                 form.Raise("copyReleaseToolStripMenuItem_Click");
                 Assert.Equal("Some.Release-GRP", Clipboard.GetText());
@@ -162,19 +162,19 @@ namespace autoSort.Tests {
             using (Form1 form = FormAccess.Open(tree.Source, tree.Destination)) {
                 form.Get<Button>("button1").PerformClick();
                 form.Get<Timer>("timer").Stop();
-                form.Get<Timer>("t2").Stop();
-                foreach (string list in new[] { "listBox1", "badReleases", "nukeList" }) {
+                form.Get<Timer>("nukeTimer").Stop();
+                foreach (string list in new[] { "newReleases", "badReleases", "nukeList" }) {
                     form.Get<ListView>(list).Items.Add("row");
                 }
                 form.Get<Button>("clearX").PerformClick();
                 Assert.Empty(form.Log());
-                Assert.Empty(form.Rows("listBox1").Concat(form.Rows("badReleases")).Concat(form.Rows("nukeList")));
+                Assert.Empty(form.Rows("newReleases").Concat(form.Rows("badReleases")).Concat(form.Rows("nukeList")));
                 Assert.False(form.Get<bool>("threadRunning"));
 
                 form.Get<Button>("button1").PerformClick();
                 Timer timer = form.Get<Timer>("timer");
                 timer.Stop();
-                form.Get<Timer>("t2").Stop();
+                form.Get<Timer>("nukeTimer").Stop();
                 typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(timer, new object[] { System.EventArgs.Empty });
                 Assert.Single(form.Log(), line => line.StartsWith("Number of Releases"));
             }
@@ -188,7 +188,7 @@ namespace autoSort.Tests {
                 Assert.Equal("120|2|120000", form.Get<TextBox>("updateIntervall").Text + "|" + form.Get<TextBox>("minutes").Text + "|" + form.Get<Timer>("timer").Interval);
                 form.Get<TrackBar>("trackBar2").Value = 7200;
                 form.Raise("trackBar2_Scroll");
-                Assert.Equal("120|2|7200000", form.Get<TextBox>("secNuke").Text + "|" + form.Get<TextBox>("minutesNuke").Text + "|" + form.Get<Timer>("t2").Interval);
+                Assert.Equal("120|2|7200000", form.Get<TextBox>("nukeMinutes").Text + "|" + form.Get<TextBox>("nukeHours").Text + "|" + form.Get<Timer>("nukeTimer").Interval);
 
                 form.Get<CheckBox>("year").Checked = true;
                 Assert.False(form.Get<TextBox>("startYear").ReadOnly || form.Get<TextBox>("stopYear").ReadOnly);

@@ -17,7 +17,7 @@ namespace autoSort.Tests {
                 form.Raise("OnTimedEvent");
                 form.Raise("OnTimedEvent");
 
-                Assert.Equal(new[] { "Good.Release.Name-2012-GRP", "1", "GRP", good, Tree.Date(good) }, form.Rows("listBox1").Single());
+                Assert.Equal(new[] { "Good.Release.Name-2012-GRP", "1", "GRP", good, Tree.Date(good) }, form.Rows("newReleases").Single());
                 Assert.Equal(new[] { "Bad Release Name With Spaces-GRP", "0", bad }, form.Rows("badReleases").Single());
                 Assert.Contains("Number of Releases: 1", form.Log());
                 Assert.StartsWith("Time Elapsed : ", form.Log().Last());
@@ -65,12 +65,12 @@ namespace autoSort.Tests {
 
                 form.Get<TextBox>("skipBiggerThan").Text = "1";
                 form.Raise("OnTimedEvent");
-                Assert.Empty(form.Rows("listBox1"));
+                Assert.Empty(form.Rows("newReleases"));
                 Assert.Contains("Number of Releases: 0", form.Log());
 
                 form.Get<TextBox>("skipBiggerThan").Text = "";
                 form.Raise("OnTimedEvent");
-                Assert.Equal("Big.Release.Name-2012-GRP", form.Rows("listBox1").Single()[0]);
+                Assert.Equal("Big.Release.Name-2012-GRP", form.Rows("newReleases").Single()[0]);
             }
         }
     }
