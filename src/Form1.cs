@@ -125,13 +125,6 @@ namespace autoSort
 
 
 
-        [DllImport("kernel32.dll")]
-        static extern bool CreateSymbolicLink(
-  string lpSymlinkFileName, string lpTargetFileName, int dwFlags);
-        [DllImport("kernel32.dll", SetLastError = true, CharSet = CharSet.Auto)]
-
-        public static extern bool RemoveDirectory(string lpPathName);
-
 
 
         protected override void Dispose(bool disposing)
@@ -1286,15 +1279,13 @@ namespace autoSort
 
                     textBox1.ReadOnly = true;
                     textBox2.ReadOnly = true;
-                    string loading = "Loading...will start in " + sec + " sec!";
-                    systemLog.Items.Add(loading);
+                    systemLog.Items.Add("Loading...will start in " + sec + " sec!");
 
                     systemLog.Items.Add("Running.....");
                 }
                 else
                 {
-                    string sys = "Jesus Christ,You need give me some details!";
-                    MessageBox.Show(sys);
+                    MessageBox.Show("Jesus Christ,You need give me some details!");
                 }
             }
         }//END BUTTON1 EVENT
@@ -1303,9 +1294,9 @@ namespace autoSort
         {
             String folder1 = textBox1.Text;
 
-            int ODB = Convert.ToInt32(oldRelease.Text);
+            int olderThanDays = Convert.ToInt32(oldRelease.Text);
 
-            int SSZ = Convert.ToInt32(discSpace.Text);
+            int minFreeGb = Convert.ToInt32(discSpace.Text);
 
             string[] folders = Directory.GetDirectories(folder1, "*", SearchOption.AllDirectories);
             string folder = textBox2.Text;
@@ -1325,30 +1316,27 @@ namespace autoSort
 
             foreach (string s in folders)
             {
-                string Reverse = StringHelper.ReverseString(s);
-                string[] H4 = (Reverse.Split('\\', '/'));
-                string sampleRelease = StringHelper.ReverseString(H4[0]);
+                string reversed = StringHelper.ReverseString(s);
+                string[] segments = (reversed.Split('\\', '/'));
+                string sampleRelease = StringHelper.ReverseString(segments[0]);
 
                 if (sampleRelease.Length > 11)
                 {
-                    System.IO.DirectoryInfo dirInfox = new System.IO.DirectoryInfo(s);
-
                     string root = Directory.GetDirectoryRoot(folder1);
                     root = root.Replace(":\\", "");
-                    string drive = root;
-                    DriveInfo db = new DriveInfo(drive);
-                    long availableFreeSpace = db.AvailableFreeSpace / 1024;
+                    DriveInfo drive = new DriveInfo(root);
+                    long availableFreeSpace = drive.AvailableFreeSpace / 1024;
                     availableFreeSpace = availableFreeSpace / 1024;
                     availableFreeSpace = availableFreeSpace / 1024;
                     try
                     {
                         DirectoryInfo dirInfo = new DirectoryInfo(s);
 
-                        if ((availableFreeSpace < SSZ) && (dirInfo.Exists == true))
+                        if ((availableFreeSpace < minFreeGb) && (dirInfo.Exists == true))
                         {
                             try
                             {
-                                if (dirInfo.CreationTime < DateTime.Now.AddDays(-ODB))
+                                if (dirInfo.CreationTime < DateTime.Now.AddDays(-olderThanDays))
                                 {
                                     Directory.Delete(s, true);
                                 }
@@ -1377,7 +1365,6 @@ namespace autoSort
 
             foreach (string f in folders)
             {
-                getRelease(f);
                 if (CheckNukes.Checked)
                 {
                     orlydb(f);
@@ -1394,13 +1381,13 @@ namespace autoSort
             stopwatch.Start();
 
             double totalSizeInMb = 0;
-            double dirSizeInGbRounded = 0;
+            double totalSizeInGbRounded = 0;
             double totalSizeInGb = 0;
-            double dirSizeInTBRounded = 0;
+            double totalSizeInTbRounded = 0;
 
             threadRunning = true;
-            const string digitsOnly = @"^[\S]*$"; // STRING CHECK IF CONTAINS NO WHITESPACE
-            bool ContainonlyLetters = false;
+            const string noWhiteSpace = @"^[\S]*$";
+            bool hasNoWhiteSpace = false;
             String stringCheck = @"[\s\\\~" + "!@#$%^*+{}:|\"?`;''´&,/[\\]]+";
             bool IsCrapRelease = false;
             this.GuiThread(() =>
@@ -1440,15 +1427,15 @@ namespace autoSort
                 }
 
 
-                string Reverse = StringHelper.ReverseString(folderPath);
-                string[] H4 = (Reverse.Split('\\', '/'));
-                string releaseName = StringHelper.ReverseString(H4[0]);
+                string reversed = StringHelper.ReverseString(folderPath);
+                string[] segments = (reversed.Split('\\', '/'));
+                string releaseName = StringHelper.ReverseString(segments[0]);
 
-                ContainonlyLetters = Regex.IsMatch(releaseName, digitsOnly);
+                hasNoWhiteSpace = Regex.IsMatch(releaseName, noWhiteSpace);
 
                 if (releaseName.Length > 15)// 15 , CHECK TO DELETE "CRAPPY" RELEASES CONTAINING BAD CHARACTERS
                 {
-                    if ((ContainonlyLetters) && !(releaseName.IndexOf("[") != -1))//this is a good path, THIS IS A GOOD RELEASE
+                    if ((hasNoWhiteSpace) && !(releaseName.IndexOf("[") != -1))//this is a good path, THIS IS A GOOD RELEASE
                     {
                         sum++;
                     }
@@ -1529,25 +1516,23 @@ namespace autoSort
 
                 foreach (string s in folders2)
                 {
-                    string reverseFolder = StringHelper.ReverseString(s);
-                    string[] H1 = (reverseFolder.Split(new[] { '-' }));//split the folder to extract group name
+                    string reversed = StringHelper.ReverseString(s);
+                    string[] dashParts = (reversed.Split(new[] { '-' }));//split the folder to extract group name
 
                     string today;
                     System.DateTime creation = System.IO.Directory.GetCreationTime(s);
                     today = creation.ToShortDateString();
 
-                    string Reverse = StringHelper.ReverseString(s);
-                    string[] H4 = (Reverse.Split('\\', '/'));
-                    string releaseName = StringHelper.ReverseString(H4[0]);
+                    string[] segments = (reversed.Split('\\', '/'));
+                    string releaseName = StringHelper.ReverseString(segments[0]);
                     // The per-release sorts link to the folder that holds the release, at any depth.
                     string releaseParent = Path.GetDirectoryName(s);
 
-                    string stringCheck2 = @"[\s\\\~" + "!@#$%^*+{}:|\"?`;'´&,/[\\]]+";
-                    Regex _Regex = new Regex(stringCheck2);
+                    Regex _Regex = new Regex(stringCheck);
 
                     try
                     {
-                        string[] allfiles1 = Directory.GetFiles(s, "*.mp3".ToString());
+                        string[] allfiles1 = Directory.GetFiles(s, "*.mp3");
 
                         if (!_Regex.IsMatch(releaseName) && releaseName.Length > 15)
                         {
@@ -1583,18 +1568,18 @@ namespace autoSort
 
                             totalSizeInGb = totalSizeInMb / 1024;
 
-                            dirSizeInGbRounded = Math.Round(totalSizeInGb, 1, MidpointRounding.ToEven);
+                            totalSizeInGbRounded = Math.Round(totalSizeInGb, 1, MidpointRounding.ToEven);
 
                             if (totalSizeInGb > 1024)
                             {
 
-                                double ss = dirSizeInGbRounded / 1024;
+                                double totalSizeInTb = totalSizeInGbRounded / 1024;
 
-                                dirSizeInTBRounded = Math.Round(ss, 1, MidpointRounding.ToEven);
+                                totalSizeInTbRounded = Math.Round(totalSizeInTb, 1, MidpointRounding.ToEven);
 
                                 this.GuiThread(() =>
                                 {
-                                    dirSize.Text = dirSizeInTBRounded + " TB";
+                                    dirSize.Text = totalSizeInTbRounded + " TB";
                                 });
 
                                 this.GuiThread(() =>
@@ -1606,7 +1591,7 @@ namespace autoSort
                             {
                                 this.GuiThread(() =>
                                 {
-                                    dirSize.Text = dirSizeInGbRounded + " GB";
+                                    dirSize.Text = totalSizeInGbRounded + " GB";
                                 });
 
                                 this.GuiThread(() =>
@@ -1615,10 +1600,7 @@ namespace autoSort
                                 });
                             }
 
-                            string releaseNameCol = StringHelper.ReverseString(releaseName);
-
-                            var NewPath = H1[0];
-                            string releaseGroup = StringHelper.ReverseString(NewPath);
+                            string releaseGroup = StringHelper.ReverseString(dashParts[0]);
 
                             bool alreadyFound = false;
 
@@ -1884,17 +1866,14 @@ namespace autoSort
                     outputFile.Close();
                 }
 
-                string addSettings = "Saved to file!";
-
-                systemLog.Items.Add(addSettings);
+                systemLog.Items.Add("Saved to file!");
 
                 systemLog.SelectedIndex = systemLog.Items.Count - 1;
                 systemLog.SelectedIndex = -1;
             }
             else
             {
-                string rerert = "Choose correct paths!!";
-                systemLog.Items.Add(rerert);
+                systemLog.Items.Add("Choose correct paths!!");
                 systemLog.SelectedIndex = systemLog.Items.Count - 1;
                 systemLog.SelectedIndex = -1;
             }
@@ -1903,26 +1882,18 @@ namespace autoSort
 
         public static string getRelease(string s)
         {
-            String Reverse = ReverseString(s);
-            string[] H4 = (Reverse.Split('\\', '/'));
-            string releaseName = ReverseString(H4[0]);
+            String reversed = StringHelper.ReverseString(s);
+            string[] segments = (reversed.Split('\\', '/'));
+            string releaseName = StringHelper.ReverseString(segments[0]);
 
             return releaseName;
         }
 
-        public static string ReverseString(string s)
+        public static string getOrlydb(string releaseName)
         {
-            char[] arr = s.ToCharArray();
-            Array.Reverse(arr);
-            return new string(arr);
-        }
-
-        public static string getOrlydb(string k)
-        {
-            string orl = k.Replace(".", "+");
-            orl = orl.Replace("-", "+");
-            orl = @"http://orlydb.com/?q=" + orl;
-            return orl;
+            string query = releaseName.Replace(".", "+");
+            query = query.Replace("-", "+");
+            return @"http://orlydb.com/?q=" + query;
         }
 
         public static string getSourcecode(String url)
@@ -1934,9 +1905,6 @@ namespace autoSort
                 string content = reader.ReadToEnd();
 
                 content = WebUtility.HtmlDecode(content);
-
-                reader.Close();
-                response.Close();
 
                 return content;
             }
@@ -1962,7 +1930,6 @@ namespace autoSort
                         end = OrlyFindString.IndexOf(@"</div>", start);
                         //THE FIND STRING
                         string find = OrlyFindString.Substring(start, (end - start));
-                        int xy = OrlyFindString.IndexOf(releaseName);
 
                         if (find.IndexOf("nukeright") != -1)
                         {
@@ -2051,17 +2018,14 @@ namespace autoSort
                 textBox1.Clear();
                 textBox2.Clear();
 
-                string clearTextBoxes = "Paths cleared!";
-
-                systemLog.Items.Add(clearTextBoxes);
+                systemLog.Items.Add("Paths cleared!");
 
                 systemLog.SelectedIndex = systemLog.Items.Count - 1;
                 systemLog.SelectedIndex = -1;
             }
             else
             {
-                string rerert = "No need for clear now, dumbass!";
-                systemLog.Items.Add(rerert);
+                systemLog.Items.Add("No need for clear now, dumbass!");
 
                 systemLog.SelectedIndex = systemLog.Items.Count - 1;
                 systemLog.SelectedIndex = -1;
@@ -2072,23 +2036,20 @@ namespace autoSort
 
         private void open_Click(object sender, EventArgs e)
         {//START OPEN EVENT
-            string loadingSettings = "Loading saved settings...";
-            systemLog.Items.Add(loadingSettings);
+            systemLog.Items.Add("Loading saved settings...");
 
             systemLog.SelectedIndex = systemLog.Items.Count - 1;
             systemLog.SelectedIndex = -1;
 
             try
             {
-                List<string> lines = new List<string>();
-
                 if (File.Exists(PathToSettingsConf))
                 {
-                    using (StreamReader SioKu = new StreamReader(PathToSettingsConf))
+                    using (StreamReader reader = new StreamReader(PathToSettingsConf))
                     {
                         string line;
 
-                        while ((line = SioKu.ReadLine()) != null)
+                        while ((line = reader.ReadLine()) != null)
                         {
                             try
                             {
@@ -2149,12 +2110,7 @@ namespace autoSort
                                 }
 
 
-                                string done = discSpace.Text;
-
-                                string done2 = oldRelease.Text;
-
                                 trackBar1.Value = Convert.ToInt32(splited[8], 10);
-                                int done3 = trackBar1.Value;
 
                                 updateIntervall.Text = (trackBar1.Value).ToString();
                                 minutes.Text = (trackBar1.Value / 60).ToString();
@@ -2229,14 +2185,10 @@ namespace autoSort
                                     CheckNukes.Checked = false;
                                 }
 
-                                Int64 done6;
-
                                 trackBar2.Value = Convert.ToInt32(splited[21], 10);
 
                                 nukeMinutes.Text = (trackBar2.Value / 60).ToString();
-                                done6 = trackBar2.Value / 60;
-
-                                nukeHours.Text = (done6 / 60).ToString();
+                                nukeHours.Text = (trackBar2.Value / 60 / 60).ToString();
                             }
                             catch (IndexOutOfRangeException)
                             {
@@ -2322,9 +2274,7 @@ namespace autoSort
             Int64 sec2 = trackBar2.Value;
             nukeMinutes.Text = (sec2 / 60).ToString();
 
-            Int64 suta = (sec2 / 60);
-
-            nukeHours.Text = (suta / 60).ToString();
+            nukeHours.Text = (sec2 / 60 / 60).ToString();
             nukeTimer.Interval = 1000 * trackBar2.Value;
         }
 
@@ -2412,8 +2362,8 @@ namespace autoSort
             if (lines.Count == 1)
             {
                 var selectedItem = newReleases.Items[lines[0]];
-                string xzx = selectedItem.SubItems[0].Text;
-                Clipboard.SetDataObject(xzx.ToString());
+                string releaseName = selectedItem.SubItems[0].Text;
+                Clipboard.SetDataObject(releaseName);
             }
         }
 
@@ -2423,16 +2373,16 @@ namespace autoSort
             {
                 try
                 {
-                    ListViewItem Xs = (ListViewItem)(newReleases.SelectedItems[0]);
+                    ListViewItem item = newReleases.SelectedItems[0];
 
-                    String zz = (string)Xs.Tag;
+                    String path = (string)item.Tag;
 
 
-                    if (zz.Length != 0)
+                    if (path.Length != 0)
                     {
                         try
                         {
-                            Directory.Delete(zz, true);
+                            Directory.Delete(path, true);
                             newReleases.SelectedItems[0].Remove();
                         }
                         catch (DirectoryNotFoundException)
@@ -2453,8 +2403,8 @@ namespace autoSort
             if (lines.Count == 1)
             {
                 var selectedItem = newReleases.Items[lines[0]];
-                string xzx = selectedItem.SubItems[3].Text;
-                System.Diagnostics.Process.Start("explorer.exe", "\"" + xzx + "\"");
+                string path = selectedItem.SubItems[3].Text;
+                System.Diagnostics.Process.Start("explorer.exe", "\"" + path + "\"");
             }
         }
 
@@ -2464,8 +2414,8 @@ namespace autoSort
             if (lines.Count == 1)
             {
                 var selectedItem = badReleases.Items[lines[0]];
-                string xzx = selectedItem.SubItems[0].Text;
-                Clipboard.SetDataObject(xzx.ToString());
+                string releaseName = selectedItem.SubItems[0].Text;
+                Clipboard.SetDataObject(releaseName);
             }
         }
 
@@ -2477,16 +2427,16 @@ namespace autoSort
                 {
 
 
-                    ListViewItem Xs = (ListViewItem)(badReleases.SelectedItems[0]);
+                    ListViewItem item = badReleases.SelectedItems[0];
 
-                    String zz = (string)Xs.Tag;
+                    String path = (string)item.Tag;
 
 
-                    if (zz.Length != 0)
+                    if (path.Length != 0)
                     {
                         try
                         {
-                            Directory.Delete(zz, true);
+                            Directory.Delete(path, true);
                             badReleases.SelectedItems[0].Remove();
                         }
                         catch (DirectoryNotFoundException)
@@ -2507,8 +2457,8 @@ namespace autoSort
             if (lines.Count == 1)
             {
                 var selectedItem = badReleases.Items[lines[0]];
-                string xzx = selectedItem.SubItems[2].Text;
-                System.Diagnostics.Process.Start("explorer.exe", "\"" + xzx + "\"");
+                string path = selectedItem.SubItems[2].Text;
+                System.Diagnostics.Process.Start("explorer.exe", "\"" + path + "\"");
             }
         }
 
@@ -2518,8 +2468,8 @@ namespace autoSort
             if (lines.Count == 1)
             {
                 var selectedItem = nukeList.Items[lines[0]];
-                string xzx = selectedItem.SubItems[0].Text;
-                Clipboard.SetDataObject(xzx.ToString());
+                string releaseName = selectedItem.SubItems[0].Text;
+                Clipboard.SetDataObject(releaseName);
             }
         }
 
@@ -2531,16 +2481,16 @@ namespace autoSort
                 {
 
 
-                    ListViewItem Xs = (ListViewItem)(nukeList.SelectedItems[0]);
+                    ListViewItem item = nukeList.SelectedItems[0];
 
-                    String zz = (string)Xs.Tag;
+                    String path = (string)item.Tag;
 
 
-                    if (zz.Length != 0)
+                    if (path.Length != 0)
                     {
                         try
                         {
-                            Directory.Delete(zz, true);
+                            Directory.Delete(path, true);
                             nukeList.SelectedItems[0].Remove();
                         }
                         catch (DirectoryNotFoundException)
@@ -2561,8 +2511,8 @@ namespace autoSort
             if (lines.Count == 1)
             {
                 var selectedItem = nukeList.Items[lines[0]];
-                string xzx = selectedItem.SubItems[3].Text;
-                System.Diagnostics.Process.Start("explorer.exe", "\"" + xzx + "\"");
+                string path = selectedItem.SubItems[3].Text;
+                System.Diagnostics.Process.Start("explorer.exe", "\"" + path + "\"");
             }
         }
 
@@ -2572,8 +2522,8 @@ namespace autoSort
             if (lines.Count == 1)
             {
                 var selectedItem = nukeList.Items[lines[0]];
-                string xzx = selectedItem.SubItems[2].Text;
-                System.Diagnostics.Process.Start(xzx);
+                string url = selectedItem.SubItems[2].Text;
+                System.Diagnostics.Process.Start(url);
             }
         }
     }//class
